@@ -17,7 +17,7 @@ namespace LanroRen
         {
             Application.EnableVisualStyles();
             hkMessagePump.AddReceiver(PrintMessage);
-            Form form = new Form { Text = "Transition Editor", ClientSize = new System.Drawing.Size(934, 316) };
+            Form form = new Form { Text = "Transition Editor", ClientSize = new System.Drawing.Size(960, 400) };
             form.Controls.Add(new hkTransitionEditor { Dock = DockStyle.Fill });
             hkDataStore.Config.Load(args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransitionEditor.cfg"));
             hkDataStore.SelectSingleObject(null, BuildDocument());
