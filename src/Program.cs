@@ -1,7 +1,8 @@
 /*
  * The start: opens the transition editor on a small document built in code. The settings file may
  * be given as the first argument. The message receiver that prints each message stands in for the
- * rest of the application (the animation preview, the node tree).
+ * rest of the application; the list beside the panel stands in for its node tree: pressing on an
+ * entry selects that node and starts a drag of it.
  */
 using System;
 using System.IO;
@@ -17,10 +18,25 @@ namespace LanroRen
         {
             Application.EnableVisualStyles();
             hkMessagePump.AddReceiver(PrintMessage);
-            Form form = new Form { Text = "Transition Editor", ClientSize = new System.Drawing.Size(960, 400) };
+            Form form = new Form { Text = "Transition Editor", ClientSize = new System.Drawing.Size(1140, 400) };
             form.Controls.Add(new hkTransitionEditor { Dock = DockStyle.Fill });
+            ListBox nodeList = new ListBox { Dock = DockStyle.Left, Width = 180 };
+            form.Controls.Add(nodeList);
             hkDataStore.Config.Load(args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransitionEditor.cfg"));
-            hkDataStore.SelectSingleObject(null, BuildDocument());
+            hkTransition trans = BuildDocument();
+            hkFile file = trans.ParentFile.QuickDeref(0);
+            for (int i = 0; i < file.Nodes.RefCount; i++)
+                nodeList.Items.Add(file.Nodes.QuickDeref(i));
+            nodeList.MouseDown += (sender, e) =>
+            {
+                int index = nodeList.IndexFromPoint(e.Location);
+                if (index < 0)
+                    return;
+                hkBaseNode node = (hkBaseNode)nodeList.Items[index];
+                hkDataStore.SelectSingleObject(nodeList, node);
+                nodeList.DoDragDrop(node, DragDropEffects.All);
+            };
+            hkDataStore.SelectSingleObject(null, trans);
             Application.Run(form);
         }
 
@@ -45,7 +61,8 @@ namespace LanroRen
             return effect;
         }
 
-        // builds the document and returns its transition, from "Swim" to "Jump"
+        // builds the document, with a wildcard transition "Any to Idle", and returns its transition
+        // from "Swim" to "Jump"
         public static hkTransition BuildDocument()
         {
             hkFile swimFile = new hkFile("Swim.hkx");
@@ -55,7 +72,7 @@ namespace LanroRen
 
             hkFile file = new hkFile("Locomotion.hkx");
             hkBehaviorGraph graph = file.Add(new hkBehaviorGraph("Locomotion Graph"));
-            AddState(file, graph, "Idle");
+            hkState idle = AddState(file, graph, "Idle");
             hkState swim = AddState(file, graph, "Swim");
             hkState jump = AddState(file, graph, "Jump");
             hkModifierGenerator modGen = file.Add(new hkModifierGenerator("Swim Modifiers"));
@@ -69,7 +86,7 @@ namespace LanroRen
             AddState(file, jumpGraph, "Land");
 
             hkEvent dive = file.Add(new hkEvent("Dive"));
-            file.Add(new hkEvent("Surface"));
+            hkEvent surface = file.Add(new hkEvent("Surface"));
             hkEvent jumpEvent = file.Add(new hkEvent("Jump Pressed"));
             hkCustomTransitionEffect blend = AddEffect(file, "Blend", "m_duration", 0.5f);
             AddEffect(file, "Cross Fade", "m_duration", 0.25f);
@@ -88,6 +105,11 @@ namespace LanroRen
             trans.TriggerWindowBeginTime = 0.1f;
             trans.InterruptionPriority = 2;
             trans.UseFromStateDuringTransition = true;
+
+            hkTransition wildcard = file.Add(new hkTransition("Any to Idle") { IsGlobalWildcard = true });
+            graph.Transitions.AddRef(wildcard.ParentNodes);
+            wildcard.StateTo.AddRef(idle.TransitionsIn);
+            wildcard.Event.AddRef(surface.ParentNodes);
             return trans;
         }
     }

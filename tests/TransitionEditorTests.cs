@@ -72,18 +72,21 @@ namespace LanroRen.Tests
         [Fact]
         public void WildcardRadiosSetBothFlags()
         {
-            Run(trans =>
+            Run(swimToJump =>
             {
-                trans.StateFrom.ClearRefs();
+                hkTransition trans = Node<hkTransition>(swimToJump, "Any to Idle");
                 hkDataStore.SelectSingleObject(null, trans);
-                Assert.True(Ctl<RadioButton>("wildcardGlobalRadio").Enabled);
+                Assert.True(Ctl<RadioButton>("wildcardGlobalRadio").Enabled && Ctl<RadioButton>("wildcardGlobalRadio").Checked);
 
-                Ctl<RadioButton>("wildcardGlobalRadio").Checked = true;
-                Assert.Equal((true, false), (trans.IsGlobalWildcard, trans.IsLocalWildcard));
                 Ctl<RadioButton>("wildcardLocalRadio").Checked = true;
                 Assert.Equal((false, true), (trans.IsGlobalWildcard, trans.IsLocalWildcard));
+                hkDataStore.SelectSingleObject(null, swimToJump);
+                hkDataStore.SelectSingleObject(null, trans);
+                Assert.True(Ctl<RadioButton>("wildcardLocalRadio").Checked);
                 Ctl<RadioButton>("wildcardBothRadio").Checked = true;
                 Assert.Equal((true, true), (trans.IsGlobalWildcard, trans.IsLocalWildcard));
+                Ctl<RadioButton>("wildcardGlobalRadio").Checked = true;
+                Assert.Equal((true, false), (trans.IsGlobalWildcard, trans.IsLocalWildcard));
                 Assert.Equal("Changed Wildcard Transition Type", LastStep);
             });
         }
@@ -169,7 +172,7 @@ namespace LanroRen.Tests
                 hkEvent surface = Node<hkEvent>(trans, "Surface");
                 Assert.Same(surface, trans.Event.Deref(0));
                 Assert.Equal(1, trans.Event.RefCount);
-                Assert.Same(trans, surface.ParentNodes.Deref(0));
+                Assert.Same(trans, surface.ParentNodes.Deref(1));
                 Assert.Equal(0, Node<hkEvent>(trans, "Jump Pressed").ParentNodes.RefCount);
                 Assert.Equal("Surface", Ctl<hkLabel>("eventTextBox").Text);
                 Assert.Equal("FrameworkDataChange Swim to Jump", Messages.Last());
