@@ -309,7 +309,7 @@ namespace LanroRen
                         }
 
                         durationSpinner.Enabled = true;
-                        durationLabel.Enabled = false;
+                        durationLabel.Enabled = true;
                         m_initializing = init;
 
                         return;
