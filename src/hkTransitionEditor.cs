@@ -10,14 +10,11 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
-using CustomControls; // used by hkLabel
-using System.Drawing; // used by hkLabel
 
 namespace LanroRen
 {
-    public partial class hkTransitionEditor : LanroRen.hkScratchPadBase
+    public partial class hkTransitionEditor : hkScratchPadBase
     {
         // member variables
         protected hkObjectSelectorHelper m_triggerBeginHelper;
@@ -35,8 +32,7 @@ namespace LanroRen
             // The edited node is the first entry of m_nodeRef; the as-cast yields null when that
             // entry is missing or is not a transition, which Populate and a few handlers check
             // for.
-            hkBaseNode node = m_nodeRef.QuickDeref(0);
-            return (node as hkTransition);
+            return m_nodeRef.QuickDeref(0) as hkTransition;
         }
 
         public hkTransitionEditor()
@@ -44,10 +40,10 @@ namespace LanroRen
             InitializeComponent();
             // Registering with the message pump lets OnMessage rebuild the panel when config
             // messages arrive.
-            hkMessagePump.AddReceiver(new hkMessagePump.Callback(OnMessage));
+            hkMessagePump.AddReceiver(OnMessage);
             // Populate is passed as both callbacks of the base initialisation, together with the
             // node type this editor accepts and the title bar.
-            base.Init(typeof(LanroRen.hkTransition), scratchPadBar, Populate, Populate);
+            base.Init(typeof(hkTransition), scratchPadBar, Populate, Populate);
         }
 
         #region Populate
@@ -131,10 +127,10 @@ namespace LanroRen
 
             // Each helper gets its row index, the transition, the names of a time property and an
             // event property with an undo label for each, and triggerChangeCallback.
-            m_triggerBeginHelper = new hkObjectSelectorHelper(fromStateGrid, 0, 1, transition, "TriggerWindowBeginTime", -1, "Changed Trigger Begin Time of Transition", "TriggerWindowBeginEvent", -1, "Changed Trigger Begin Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, new hkObjectSelectorHelper.Callback(triggerChangeCallback), true);
-            m_triggerEndHelper = new hkObjectSelectorHelper(fromStateGrid, 1, 1, transition, "TriggerWindowEndTime", -1, "Changed Trigger End Time of Transition", "TriggerWindowEndEvent", -1, "Changed Trigger End Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, new hkObjectSelectorHelper.Callback(triggerChangeCallback), true);
-            m_initiateBeginHelper = new hkObjectSelectorHelper(fromStateGrid, 2, 1, transition, "InitiateWindowBeginTime", -1, "Changed Initiate Begin Time of Transition", "InitiateWindowBeginEvent", -1, "Changed Initiate Begin Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, new hkObjectSelectorHelper.Callback(triggerChangeCallback), true);
-            m_initiateEndHelper = new hkObjectSelectorHelper(fromStateGrid, 3, 1, transition, "InitiateWindowEndTime", -1, "Changed Initiate End Time of Transition", "InitiateWindowEndEvent", -1, "Changed Initiate End Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, new hkObjectSelectorHelper.Callback(triggerChangeCallback), true);
+            m_triggerBeginHelper = new hkObjectSelectorHelper(fromStateGrid, 0, 1, transition, "TriggerWindowBeginTime", -1, "Changed Trigger Begin Time of Transition", "TriggerWindowBeginEvent", -1, "Changed Trigger Begin Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, triggerChangeCallback, true);
+            m_triggerEndHelper = new hkObjectSelectorHelper(fromStateGrid, 1, 1, transition, "TriggerWindowEndTime", -1, "Changed Trigger End Time of Transition", "TriggerWindowEndEvent", -1, "Changed Trigger End Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, triggerChangeCallback, true);
+            m_initiateBeginHelper = new hkObjectSelectorHelper(fromStateGrid, 2, 1, transition, "InitiateWindowBeginTime", -1, "Changed Initiate Begin Time of Transition", "InitiateWindowBeginEvent", -1, "Changed Initiate Begin Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, triggerChangeCallback, true);
+            m_initiateEndHelper = new hkObjectSelectorHelper(fromStateGrid, 3, 1, transition, "InitiateWindowEndTime", -1, "Changed Initiate End Time of Transition", "InitiateWindowEndEvent", -1, "Changed Initiate End Event of Transition", typeof(hkEvent), null, transition.ParentFile.Deref(0), hkClassEnum.Event, true, true, "Event", true, triggerChangeCallback, true);
 
             // Column 0 and column 2 are locked after the helpers have been created.
             fromStateGrid[0, 0].ReadOnly = true;
@@ -174,7 +170,7 @@ namespace LanroRen
         #endregion
 
 
-        // receve a message
+        // receive a message
         public override object OnMessage(object sender, string message, object parm1, object parm2, object parm3)
         {
             // durationSpinner_Update reads Playback.TimeDisplayUnits and Playback.SamplesPerSecond
