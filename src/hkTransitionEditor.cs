@@ -274,20 +274,20 @@ namespace LanroRen
                         m_initializing = true;
 
                         // "Frames" shows whole frames; any other value, or none, shows seconds.
-                        string tdu = (string)hkDataStore.Config.GetValue("Playback.TimeDisplayUnits");
-                        if ((tdu != null) && (tdu == "Frames"))
+                        string timeDisplayUnits = (string)hkDataStore.Config.GetValue("Playback.TimeDisplayUnits");
+                        if ((timeDisplayUnits != null) && (timeDisplayUnits == "Frames"))
                         {
-                            int spf = (int)hkDataStore.Config.GetValue("Playback.SamplesPerSecond");
-                            // Example: 0.5 s at 30 samples per second gives spvh 15; if that
+                            int samplesPerSecond = (int)hkDataStore.Config.GetValue("Playback.SamplesPerSecond");
+                            // Example: 0.5 s at 30 samples per second gives 15 frames; if that
                             // exceeds Maximum or CurrentMax, both are raised to 75 before Value is
                             // set.
-                            float spvh = ((float)customEffect.CustomNodeParmList.Values[index]) * (float)spf;
-                            if ((spvh > (float)durationSpinner.Maximum) || (spvh > (float)durationSpinner.CurrentMax))
-                                durationSpinner.Maximum = durationSpinner.CurrentMax = (decimal)(spvh * 5d);
+                            float frames = ((float)customEffect.CustomNodeParmList.Values[index]) * samplesPerSecond;
+                            if ((frames > (float)durationSpinner.Maximum) || (frames > (float)durationSpinner.CurrentMax))
+                                durationSpinner.Maximum = durationSpinner.CurrentMax = (decimal)(frames * 5d);
                             // The int cast truncates: 0.25 s at 30 gives 7.5, shown as 7; if the
                             // user then edits, the value handler stores frames divided by the
                             // rate, so 7 becomes about 0.2333 s.
-                            durationSpinner.Value = (decimal)(int)(((float)customEffect.CustomNodeParmList.Values[index]) * (float)spf);
+                            durationSpinner.Value = (int)frames;
 
                             // Frame mode switches to whole-number steps and sets Maximum to 1000,
                             // after Value has been assigned.
@@ -348,13 +348,13 @@ namespace LanroRen
                     {
                         hkUndoSystem.BeginGroup("Transition Duration Changed");
 
-                        string tdu = (string)hkDataStore.Config.GetValue("Playback.TimeDisplayUnits");
-                        if ((tdu != null) && (tdu == "Frames"))
+                        string timeDisplayUnits = (string)hkDataStore.Config.GetValue("Playback.TimeDisplayUnits");
+                        if ((timeDisplayUnits != null) && (timeDisplayUnits == "Frames"))
                         {
-                            int spf = (int)hkDataStore.Config.GetValue("Playback.SamplesPerSecond");
+                            int samplesPerSecond = (int)hkDataStore.Config.GetValue("Playback.SamplesPerSecond");
                             // Frames are converted back to seconds: 15 at 30 samples per second
                             // stores 0.5.
-                            customEffect.CustomNodeParmList.Values[index] = (float)(durationSpinner.Value / (decimal)spf);
+                            customEffect.CustomNodeParmList.Values[index] = (float)(durationSpinner.Value / samplesPerSecond);
                         }
                         else
                         {
