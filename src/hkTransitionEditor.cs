@@ -670,8 +670,8 @@ namespace LanroRen
 
         private void priorityTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter, so pressing it commits without leaving the box.
-            if (e.KeyChar == 13)
+            // Pressing Enter commits without leaving the box.
+            if (e.KeyChar == (char)Keys.Enter)
                 priorityTextChange();
         }
 
